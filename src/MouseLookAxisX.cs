@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class MouseLookAxisX : MonoBehaviour {
+    public float AxisXSensitivity, AxisXMinDeg, AxisXMaxDeg;
+    private float AxisXRotation;
+
     public MouseLookAxisX()
     {
         AxisXSensitivity = 2.0f;

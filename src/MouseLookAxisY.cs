@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class MouseLookAxisY : MonoBehaviour {
+    public float AxisYSensitivity;
+
     public MouseLookAxisY()
     {
         AxisYSensitivity = 2.0f;

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Movement : MonoBehaviour {
+    public float moveSpeed, turnSpeed;
+
     public Movement()
     {
         moveSpeed = 3.0f;

@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class ResetPosition : MonoBehaviour {
+    public float reset_below_y;
+    private Vector3 original_position;
+
     public ResetPosition(){}
 
     // Use this for initialization
