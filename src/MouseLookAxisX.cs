@@ -15,7 +15,7 @@ public partial class MouseLookAxisX : MonoBehaviour {
     public virtual void Start()
     {
         Cursor.visible = false;
-        Cursor.lockState = (CursorLockMode)(CursorLockMode.Locked);
+        Cursor.lockState = CursorLockMode.Locked;
     }
 
     public virtual void Update()

@@ -12,7 +12,7 @@ public partial class MouseLookAxisY : MonoBehaviour {
     public virtual void Start()
     {
         Cursor.visible = false;
-        Cursor.lockState = (CursorLockMode)(CursorLockMode.Locked);
+        Cursor.lockState = CursorLockMode.Locked;
     }
 
     public virtual void Update()

@@ -27,8 +27,8 @@ public partial class Movement : MonoBehaviour {
         // Turning runs at 55 degrees per second whatever the frame rate. Holding opposite keys
         // cancels out.
         if (Input.GetKey(KeyCode.LeftArrow))
-            transform.Rotate(Vector3.up, -turnSpeed * (float)(Time.deltaTime));
+            transform.Rotate(Vector3.up, -turnSpeed * Time.deltaTime);
         if (Input.GetKey(KeyCode.RightArrow))
-            transform.Rotate(Vector3.up, turnSpeed * (float)(Time.deltaTime));
+            transform.Rotate(Vector3.up, turnSpeed * Time.deltaTime);
     }
 }
